@@ -1,0 +1,7 @@
+namespace WELMELIO
+{
+	public static class Singleton<T> where T : new()
+	{
+		public static readonly T instance = new T();
+	}
+}
