@@ -11,10 +11,14 @@ namespace WELMELIO
 		public static event ShowMessage showMessage;
 
 
-		private void MessagingAPI_messageArchived(bool error)
+		private void MessagingAPI_messageArchived(Message message, bool error)
 		{
-			// One-shot handler: it removes itself whatever the outcome, and destroys the entry
-			// only when archiving reported no error.
+			// One-shot handler for this entry's own message: it removes itself whatever the outcome,
+			// and destroys the entry only when archiving reported no error.
+			if (message != myMessage)
+			{
+				return;
+			}
 			MessagingAPI.messageArchived -= MessagingAPI_messageArchived;
 			if(!error)
 			{

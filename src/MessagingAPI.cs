@@ -5,7 +5,7 @@ namespace WELMELIO
 {
 	public class MessagingAPI
 	{
-		public delegate void MessageArchived(bool error);
+		public delegate void MessageArchived(Message message, bool error);
 		public static event MessageArchived messageArchived;
 
 		public Dictionary<Message, int> importance = new Dictionary<Message, int>();
@@ -22,7 +22,7 @@ namespace WELMELIO
 			bool error = !archive.Add(message);
 			if( messageArchived != null )
 			{
-				messageArchived(error);
+				messageArchived(message, error);
 			}
 		}
 	}
